@@ -1,0 +1,53 @@
+using UnityEngine;
+
+public class playercontroller : MonoBehaviour
+{
+
+    public float speed;
+    private Rigidbody rb;
+    /// <summary>
+    /// Axis names must exist in the Input Manager.
+    /// </summary>
+    public string rightInputAxis = "Horizontal" ;
+    public string leftInputAxis = "Vertical";
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        rb = GetComponent<Rigidbody>();
+    }
+
+
+
+    // Update is called once per frame
+    void Update()
+    {
+        float rightInput = Input.GetAxis(rightInputAxis);
+        float leftInput = Input.GetAxis(leftInputAxis);
+        applyInput(rightInput, leftInput);
+    }
+
+    void applyInput(float rightInput, float leftInput){
+        // Both run every frame, so the object always ends facing 0°, and Left moves along the 90°
+        // heading that Right just set.
+        Right(rightInput);
+        Left(leftInput);
+    }
+    public void Right(float Input){
+        // Local-space move with no deltaTime scaling, so speed is distance per frame.
+        transform.Translate(Vector3.forward * Input * speed);
+        transform.eulerAngles = new Vector3(0, 90, 0);
+    }
+    public void Left(float Input){
+        transform.Translate(Vector3.back * Input * speed);
+        transform.eulerAngles = new Vector3(0, 0, 0);
+    }
+    public void Front(float Input){
+        transform.Translate(Vector3.forward * Input * speed);
+        transform.eulerAngles = new Vector3(0, 360, 0);
+    }
+    public void Back(float Input){
+        transform.Translate(Vector3.back * Input * speed);
+        transform.eulerAngles = new Vector3(0, 180, 0);
+    }
+}

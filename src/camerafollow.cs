@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class camerafollow : MonoBehaviour {
+
+public Transform target;
+float cameraspeed = 0.15f;
+bool camera;
+Vector3 offset = new Vector3(0, 7f, -14.5f);
+
+	void Start () {
+	
+	}
+	
+	
+	
+	void LateUpdate () {
+		
+		Vector3 newPosition = target.transform.position + offset;
+
+		if(camera)
+		{
+			transform.position = Vector3.Lerp(transform.position, newPosition, cameraspeed);
+		}
+		else
+		{
+			transform.position = newPosition;
+		}
+
+	
+		
+	}
+}
