@@ -14,8 +14,7 @@ public class movementscript : MonoBehaviour
     {
         float movehorizontal = Input.GetAxis ("Horizontal");
         float movevertical = Input.GetAxis ("Vertical");
-        // Y stays 0.2 even without input: speed 10 pushes (0, 2, 0) each step.
-        Vector3 movement = new Vector3 (movehorizontal, 0.2f, movevertical);
+        Vector3 movement = new Vector3 (movehorizontal, 0.0f, movevertical);
         rb.AddForce(movement * speed);
     }
 
