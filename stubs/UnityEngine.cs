@@ -57,15 +57,13 @@ namespace UnityEngine {
 		public string tag = "Untagged";
 		public Transform transform;
 		internal List<Component> components = new List<Component> ();
-		internal bool kept;
+		internal bool kept, activeSelf = true;
 
 		public GameObject (string name) {
 			this.name = name;
 			transform = AddComponent<Transform> ();
 			Engine.objects.Add (this);
 		}
-
-		public bool activeSelf { get; private set; } = true;
 
 		public void SetActive (bool value) { activeSelf = value; }
 

@@ -212,16 +212,20 @@ public class GameTests {
 
 	[Fact]
 	public void PlayermoveDrivesWhereItFacesByKeysAndButtons () {
+		float step = 5 / 60f;
 		ToLevel ();
 		Do ("UpArrow 1");
-		AssertNear (new Vector3 (0, 0, 5), At ("player"));
-		// The first step still goes the old way: it turns after it moves.
+		AssertNear (new Vector3 (0, 0, 60 * step), At ("player"));
+		// Each key's first step still goes the old way: it turns after it moves.
 		Do ("RightArrow 1");
-		AssertNear (new Vector3 (5 - 5 / 60f, 0, 5 + 5 / 60f), At ("player"));
-		Assert.Equal (90, GameObject.Find ("player").transform.eulerAngles.y);
-		Do ("Left");
-		AssertNear (new Vector3 (5, 0, 5 + 5 / 60f), At ("player"));
-		Assert.Equal (270, GameObject.Find ("player").transform.eulerAngles.y);
+		AssertNear (new Vector3 (59 * step, 0, 61 * step), At ("player"));
+		Do ("DownArrow 1");
+		AssertNear (new Vector3 (60 * step, 0, 2 * step), At ("player"));
+		Do ("LeftArrow 1");
+		AssertNear (new Vector3 (step, 0, step), At ("player"));
+		Do ("Front");
+		AssertNear (new Vector3 (0, 0, step), At ("player"));
+		Assert.Equal (0, GameObject.Find ("player").transform.eulerAngles.y);
 	}
 
 	[Fact]
