@@ -49,8 +49,10 @@ public static class Scenes {
 	/// </summary>
 	static void Click (string button) {
 		foreach (MonoBehaviour script in UnityEngine.Object.FindObjectsOfType<MonoBehaviour> ()) {
+			if (!(script is menubtns || script is soundon_off || script is playermove))
+				continue;
 			MethodInfo method = script.GetType ().GetMethod (button, BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly, Type.EmptyTypes);
-			if ((script is menubtns || script is soundon_off || script is playermove) && method != null) {
+			if (method != null) {
 				method.Invoke (script, null);
 				return;
 			}
