@@ -28,19 +28,17 @@ public class playercontroller : MonoBehaviour
     }
 
     void applyInput(float rightInput, float leftInput){
-        // Both run every frame, so the object always ends facing 0°, and Left moves along the 90°
-        // heading that Right just set.
         Right(rightInput);
         Left(leftInput);
     }
     public void Right(float Input){
         // Local-space move with no deltaTime scaling, so speed is distance per frame.
+        if (Input != 0) transform.eulerAngles = new Vector3(0, 90, 0);
         transform.Translate(Vector3.forward * Input * speed);
-        transform.eulerAngles = new Vector3(0, 90, 0);
     }
     public void Left(float Input){
+        if (Input != 0) transform.eulerAngles = new Vector3(0, 0, 0);
         transform.Translate(Vector3.back * Input * speed);
-        transform.eulerAngles = new Vector3(0, 0, 0);
     }
     public void Front(float Input){
         transform.Translate(Vector3.forward * Input * speed);

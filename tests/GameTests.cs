@@ -232,9 +232,11 @@ public class GameTests {
 	public void PlayercontrollerMovesBySpeedEachFrameFromTheAxes () {
 		ToLevel ();
 		Do ("RightArrow 1");
-		AssertNear (new Vector3 (0, 0, 6), At ("playercontroller"));
+		Do ("wait 0.1");
+		AssertNear (new Vector3 (6, 0, 0), At ("playercontroller"));
+		Assert.Equal (90, GameObject.Find ("playercontroller").transform.eulerAngles.y);
 		Do ("UpArrow 1");
-		AssertNear (new Vector3 (-6, 0, 6), At ("playercontroller"));
+		AssertNear (new Vector3 (6, 0, -6), At ("playercontroller"));
 	}
 
 	[Fact]
