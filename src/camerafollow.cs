@@ -4,7 +4,7 @@ public class camerafollow : MonoBehaviour {
 
 public Transform target;
 float cameraspeed = 0.15f;
-bool camera;
+bool smoothFollow;
 Vector3 offset = new Vector3(0, 7f, -14.5f);
 
 	void Start () {
@@ -17,7 +17,7 @@ Vector3 offset = new Vector3(0, 7f, -14.5f);
 		
 		Vector3 newPosition = target.transform.position + offset;
 
-		if(camera)
+		if(smoothFollow)
 		{
 			transform.position = Vector3.Lerp(transform.position, newPosition, cameraspeed);
 		}
