@@ -11,9 +11,9 @@ public GameObject help2;
 	
 	}
 
-	void OnTriggerEnter(Collider Dest)
+	void OnTriggerEnter(Collider other)
 	{
-		if (Dest.gameObject.tag == "Player") {
+		if (other.gameObject.tag == "Player") {
 
 			print("Destination" );
 			if(this.gameObject.tag == "Destination")
