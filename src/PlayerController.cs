@@ -31,21 +31,21 @@ public class playercontroller : MonoBehaviour
         Right(rightInput);
         Left(leftInput);
     }
-    public void Right(float Input){
+    public void Right(float input){
         // Local-space move with no deltaTime scaling, so speed is distance per frame.
-        if (Input != 0) transform.eulerAngles = new Vector3(0, 90, 0);
-        transform.Translate(Vector3.forward * Input * speed);
+        if (input != 0) transform.eulerAngles = new Vector3(0, 90, 0);
+        transform.Translate(Vector3.forward * input * speed);
     }
-    public void Left(float Input){
-        if (Input != 0) transform.eulerAngles = new Vector3(0, 0, 0);
-        transform.Translate(Vector3.back * Input * speed);
+    public void Left(float input){
+        if (input != 0) transform.eulerAngles = new Vector3(0, 0, 0);
+        transform.Translate(Vector3.back * input * speed);
     }
-    public void Front(float Input){
-        transform.Translate(Vector3.forward * Input * speed);
+    public void Front(float input){
+        transform.Translate(Vector3.forward * input * speed);
         transform.eulerAngles = new Vector3(0, 360, 0);
     }
-    public void Back(float Input){
-        transform.Translate(Vector3.back * Input * speed);
+    public void Back(float input){
+        transform.Translate(Vector3.back * input * speed);
         transform.eulerAngles = new Vector3(0, 180, 0);
     }
 }
